@@ -188,12 +188,12 @@ namespace BrimeDex
 
         private void btnMpingRangeImport_Click(object sender, System.EventArgs e)
         {
-            lkjsafjkdsf check = new lkjsafjkdsf();
+            SubnetCalculator check = new SubnetCalculator();
             List<string> range_IPs = new List<string>();
             if (tbxMpingIPStart.Text == "" ||
                 tbxMpingIPEnd.Text == "" ||
-                !check.werfdsadfasder(tbxMpingIPStart.Text) ||
-                !check.werfdsadfasder(tbxMpingIPEnd.Text))
+                !check.IsValidIpAddress(tbxMpingIPStart.Text) ||
+                !check.IsValidIpAddress(tbxMpingIPEnd.Text))
             {
                 MessageBox.Show(this, "输入参数有误！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;

@@ -4,7 +4,7 @@ namespace BrimeDex
     /// <summary>
     /// ListView with double buffering turned on to cut flicker during frequent updates.
     /// </summary>
-    class doubleBufferListVIew : ListView
+    public class doubleBufferListVIew : ListView
     {
         public doubleBufferListVIew()
         {
