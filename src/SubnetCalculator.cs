@@ -391,8 +391,8 @@ namespace BrimeDex
         /// <returns></returns>
         public string BinaryToDottedAddress(string bits)
         {
-            // Reads four 8-character fields at offsets 0, 9, 17 and 25 and skips the characters at
-            // 8, 16 and 24, so the input must be at least 33 characters long.
+            // Reads four 8-character fields at offsets 0, 9, 17 and 25 and skips only the character
+            // at 8, so the input must be at least 33 characters long.
             string strOne = bits.Substring(0, 8);
             string strTwo = bits.Substring(9, 8);
             string strThree = bits.Substring(17, 8);
@@ -526,7 +526,8 @@ namespace BrimeDex
                     betweenString = "";
                     for (int i = 0; i < 33; i++)
                     {
-                        if (i <= Convert.ToInt32(Site[1]))
+                        // Index 8 is the character BinaryToDottedAddress skips.
+                        if (i < 8 ? i < reval : i <= reval)
                         {
                             betweenString = betweenString + "1";
                         }

@@ -150,7 +150,7 @@ public class MPingOptionTests
         string simple = Path.GetTempFileName();
         string smart = Path.GetTempFileName();
         File.WriteAllText(simple, " a.example \r\nb.example\r\n\r\nc.example\r\n");
-        File.WriteAllText(smart, "gw=192.168.1.20; dns 172.16.0.24, bcast 10.0.0.255\nagain 172.16.0.24\n");
+        File.WriteAllText(smart, "gw=192.168.1.208; dns 172.16.0.249, bcast 10.0.0.255\nagain 172.16.0.249\n");
         MPingOption option = new MPingOption();
         string[] simpleLines = null;
         try
@@ -170,6 +170,6 @@ public class MPingOptionTests
         }
 
         Assert.Equal(new[] { "a.example", "b.example", "" }, simpleLines);
-        Assert.Equal(new[] { "172.16.0.24", "192.168.1.20" }, option.IpList);
+        Assert.Equal(new[] { "172.16.0.249", "192.168.1.208" }, option.IpList);
     }
 }

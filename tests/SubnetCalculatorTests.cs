@@ -21,6 +21,13 @@ public class SubnetCalculatorTests
     }
 
     [Fact]
+    public void MaskFromPrefixBelowEight()
+    {
+        Assert.Equal("10.0.0.0 240.0.0.0", calc.NormalizeMaskInput("10.0.0.0/4"));
+        Assert.Equal("1.2.3.4 0.0.0.0", calc.NormalizeMaskInput("1.2.3.4/0"));
+    }
+
+    [Fact]
     public void NetworkBroadcastRangesAndClass()
     {
         string address = "192.168.1.77/26";
