@@ -149,15 +149,17 @@ namespace BrimeDex
 
             if (openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                StreamReader sr = new StreamReader(openFileDialog1.FileName, System.Text.Encoding.Default);
-                String line = "";
-                // Reading stops at end of file or at the first blank line. Lines after a blank
-                // line are not imported.
-                while ((line = sr.ReadLine()) != null && line.Trim() != "")
+                using (StreamReader sr = new StreamReader(openFileDialog1.FileName, System.Text.Encoding.Default))
                 {
-                    line = line.Trim();
-                    this.listAdd(line);
-                    line = "";
+                    String line = "";
+                    // Reading stops at end of file or at the first blank line. Lines after a blank
+                    // line are not imported.
+                    while ((line = sr.ReadLine()) != null && line.Trim() != "")
+                    {
+                        line = line.Trim();
+                        this.listAdd(line);
+                        line = "";
+                    }
                 }
                 this.tbxAdd(_ipList);
              }
@@ -168,10 +170,13 @@ namespace BrimeDex
 
             if (openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                StreamReader sr = new StreamReader(openFileDialog1.FileName, System.Text.Encoding.Default);
+                string txt;
+                using (StreamReader sr = new StreamReader(openFileDialog1.FileName, System.Text.Encoding.Default))
+                {
+                    txt = sr.ReadToEnd();
+                }
                 // Pulls dotted-quad addresses out of arbitrary text, such as a configuration file.
                 Regex exp = new Regex(@"(?:(?:2[0-4][0-9]\.)|(?:25[0-5]\.)|(?:1[0-9][0-9]\.)|(?:[1-9][0-9]\.)|(?:[0-9]\.)){3}(?:(?:25[0-5])|(?:2[0-4][0-9])|(?:1[0-9][0-9])|(?:[1-9][0-9])|(?:[1-9]))");
-                string txt = sr.ReadToEnd();
                 foreach (Match m in exp.Matches(txt))
                 {
                     // Matches whose fourth octet is 255 are dropped.

@@ -683,21 +683,24 @@ namespace BrimeDex
             int[] afAdd = this.GetBroadcastOctets(address);
             int[] NetAdd = this.GetNetworkOctets(address);
 
+            // At /31 and /32 there is no network or broadcast address to leave out.
+            int edge = afAdd[4] < 31 ? 1 : 0;
             string TMP = "";
             for (int i = 0; i < 3; i++)
             {
                 TMP = TMP + NetAdd[i] + ".";
             }
-            TMP = TMP + (NetAdd[3] + 1) + " - ";
+            TMP = TMP + (NetAdd[3] + edge) + " - ";
             for (int i = 0; i < 3; i++)
             {
                 TMP = TMP + afAdd[i] + ".";
             }
-            TMP = TMP + (afAdd[3] - 1);
+            TMP = TMP + (afAdd[3] - edge);
 
             BC[0] = TMP;
-            // Usable count is 2^(32 - prefix) - 2, for example 62 at /26.
-            BC[1] = " (" + ((int)Math.Pow(2, 32 - afAdd[4]) - 2) + ")";
+            // Usable count is 2^(32 - prefix) - 2, for example 62 at /26, and 2^(32 - prefix) at
+            // /31 and /32.
+            BC[1] = " (" + ((int)Math.Pow(2, 32 - afAdd[4]) - 2 * edge) + ")";
 
             return BC;
 

@@ -10,7 +10,8 @@ namespace BrimeDex
         {
             this.SetStyle(ControlStyles.AllPaintingInWmPaint
                 | ControlStyles.OptimizedDoubleBuffer
-                | ControlStyles.DoubleBuffer, true);
+                | ControlStyles.DoubleBuffer
+                | ControlStyles.EnableNotifyMessage, true);
             this.UpdateStyles();
         }
 
