@@ -170,11 +170,7 @@ namespace BrimeDex
 
             if (openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                string txt;
-                using (StreamReader sr = new StreamReader(openFileDialog1.FileName, System.Text.Encoding.Default))
-                {
-                    txt = sr.ReadToEnd();
-                }
+                string txt = File.ReadAllText(openFileDialog1.FileName, System.Text.Encoding.Default);
                 // Pulls dotted-quad addresses out of arbitrary text, such as a configuration file.
                 Regex exp = new Regex(@"(?:(?:2[0-4][0-9]\.)|(?:25[0-5]\.)|(?:1[0-9][0-9]\.)|(?:[1-9][0-9]\.)|(?:[0-9]\.)){3}(?:(?:25[0-5])|(?:2[0-4][0-9])|(?:1[0-9][0-9])|(?:[1-9][0-9])|(?:[1-9]))");
                 foreach (Match m in exp.Matches(txt))
