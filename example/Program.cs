@@ -18,7 +18,7 @@ namespace Example
                 Subnet(args[0], args.Length > 1 ? Convert.ToInt32(args[1]) : 0);
                 return;
             }
-            qewrafetererer host = new qewrafetererer();
+            MPingForm host = new MPingForm();
             doubleBufferListVIew list = new doubleBufferListVIew();
             list.Dock = DockStyle.Fill;
             list.View = View.List;

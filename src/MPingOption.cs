@@ -93,7 +93,7 @@ namespace BrimeDex
         /// duplicates skipped. The textbox is the source of truth, because tbxAdd empties the list
         /// after each import.
         /// </summary>
-        public DialogResult ShowDialog(IWin32Window owner, qewrafetererer host)
+        public DialogResult ShowDialog(IWin32Window owner, MPingForm host)
         {
             DialogResult dlgResult = base.ShowDialog(owner);
             if (dlgResult == DialogResult.OK)

@@ -32,7 +32,7 @@ public class MPingOptionTests
                 catch (Exception ex) { failure = ex; }
             }));
         };
-        using (qewrafetererer host = new qewrafetererer())
+        using (MPingForm host = new MPingForm())
         {
             timer.Start();
             DialogResult result = option.ShowDialog(host, host);
