@@ -43,14 +43,14 @@ namespace BrimeDex
         /// <returns></returns>
         public string GetNetworkCidr(string address)
         {
-            int[] Dec1 = this.ParseAddressWithPrefix(address);
-            int[] oct = this.ParseAddressBits(address);
+            int[] octets = this.ParseAddressWithPrefix(address);
+            int[] bits = this.ParseAddressBits(address);
 
-            for (int i = Dec1[4]; i < 32; i++)
+            for (int i = octets[4]; i < 32; i++)
             {
-                oct[i] = 0;
+                bits[i] = 0;
             }
-            return (this.BitsToDottedAddress(oct) + "/" + Dec1[4]);
+            return (this.BitsToDottedAddress(bits) + "/" + octets[4]);
         }
 
         /// <summary>
@@ -60,14 +60,14 @@ namespace BrimeDex
         /// <returns></returns>
         public int[] GetNetworkOctets(string address)
         {
-            int[] Dec1 = ParseAddressWithPrefix(address);
-            int[] oct = ParseAddressBits(address);
+            int[] octets = ParseAddressWithPrefix(address);
+            int[] bits = ParseAddressBits(address);
 
-            for (int i = Dec1[4]; i < 32; i++)
+            for (int i = octets[4]; i < 32; i++)
             {
-                oct[i] = 0;
+                bits[i] = 0;
             }
-            return BitsToOctets(oct);
+            return BitsToOctets(bits);
         }
 
         /// <summary>
@@ -172,24 +172,24 @@ namespace BrimeDex
         /// <returns></returns>
         public string BitsToDottedAddress(int[] bits)
         {
-            int j, Dec;
+            int j, value;
             int m = 0, n = 0;
             int i = 0;
-            int[] sip = new int[5];
-            // Runs for n = 0, 8, 16 and 24, giving four octets. The fifth slot of sip stays 0 and
+            int[] octets = new int[5];
+            // Runs for n = 0, 8, 16 and 24, giving four octets. The fifth slot of octets stays 0 and
             // is not printed.
             do
             {
-                j = Dec = 0;
+                j = value = 0;
                 for (i = n + 7; i >= n; i--)
                 {
-                    Dec += bits[i] * (int)Math.Pow(2, j++);
+                    value += bits[i] * (int)Math.Pow(2, j++);
                 }
-                sip[m++] = Dec;
+                octets[m++] = value;
                 n = n + 8;
             }
             while (n <= 24);
-            return FormatDottedAddress(sip);
+            return FormatDottedAddress(octets);
         }
 
         /// <summary>
@@ -199,24 +199,24 @@ namespace BrimeDex
         /// <returns></returns>
         public int[] BitsToOctets(int[] bits)
         {
-            int j, Dec;
+            int j, value;
             int m = 0, n = 0;
             int i = 0;
             // The result has five slots with index 4 left 0, so callers can store the prefix
             // there.
-            int[] sip = new int[5];
+            int[] octets = new int[5];
             do
             {
-                j = Dec = 0;
+                j = value = 0;
                 for (i = n + 7; i >= n; i--)
                 {
-                    Dec += bits[i] * (int)Math.Pow(2, j++);
+                    value += bits[i] * (int)Math.Pow(2, j++);
                 }
-                sip[m++] = Dec;
+                octets[m++] = value;
                 n = n + 8;
             }
             while (n <= 24);
-            return sip;
+            return octets;
         }
 
 
@@ -281,16 +281,16 @@ namespace BrimeDex
         {
             // Output puts a space before each 8-bit group, so it starts with a space, for example
             // " 11000000 10101000 00000001 00000001".
-            int[] Weekend = this.ParseAddressBits(address);
+            int[] bits = this.ParseAddressBits(address);
 
-            string OutString = null; ;
+            string OutString = null;
             for (int i = 0; i < 32; i++)
             {
                 if (i % 8 == 0)
                 {
                     OutString += " ";
                 }
-                OutString = OutString + Weekend[i];
+                OutString = OutString + bits[i];
             }
             return OutString;
         }
@@ -308,20 +308,20 @@ namespace BrimeDex
             // Returns four octets plus the prefix at index 4. The first parse failure is
             // swallowed, so that slot and every later slot stay 0. Convert.ToInt16 does not limit
             // octets to 0..255, so callers range-check with IsValidCidr.
-            int[] Site = new int[5];
+            int[] octets = new int[5];
             try
             {
-                Site[0] = Convert.ToInt16(address.Split(new char[] { '.' })[0]);
-                Site[1] = Convert.ToInt16(address.Split(new char[] { '.' })[1]);
-                Site[2] = Convert.ToInt16(address.Split(new char[] { '.' })[2]);
-                string fs = address.Split(new char[] { '.' })[3];
-                Site[3] = Convert.ToInt16(fs.Split(new char[] { '/' })[0]);
-                Site[4] = Convert.ToInt16(fs.Split(new char[] { '/' })[1]);
+                octets[0] = Convert.ToInt16(address.Split(new char[] { '.' })[0]);
+                octets[1] = Convert.ToInt16(address.Split(new char[] { '.' })[1]);
+                octets[2] = Convert.ToInt16(address.Split(new char[] { '.' })[2]);
+                string lastPart = address.Split(new char[] { '.' })[3];
+                octets[3] = Convert.ToInt16(lastPart.Split(new char[] { '/' })[0]);
+                octets[4] = Convert.ToInt16(lastPart.Split(new char[] { '/' })[1]);
             }
             catch (Exception)
             {
             }
-            return Site;
+            return octets;
         }
 
         /// <summary>
@@ -333,7 +333,7 @@ namespace BrimeDex
         {
             // Bit i counts from the left of the address, most significant bit first. For prefix p,
             // indices 0..p-1 are network bits and p..31 are host bits.
-            int[] Site = this.ParseAddressWithPrefix(address);//十进制的掩码格式
+            int[] octets = this.ParseAddressWithPrefix(address);//十进制的掩码格式
 
             int nCount = 0;
             int[] bits = new int[8];
@@ -341,7 +341,7 @@ namespace BrimeDex
             int[] TempIP = new int[4];
             for (int int0 = 0; int0 < 4; int0++)
             {
-                TempIP[int0] = Site[int0];
+                TempIP[int0] = octets[int0];
             }
             for (int int1 = 0; int1 < 4; int1++)
             {
@@ -413,18 +413,18 @@ namespace BrimeDex
         /// <returns></returns>
         public int[] ParseAddressOctets(string address)
         {
-            int[] Site = new int[4];
+            int[] octets = new int[4];
             try
             {
-                Site[0] = Convert.ToInt16(address.Split(new char[] { '.' })[0]);
-                Site[1] = Convert.ToInt16(address.Split(new char[] { '.' })[1]);
-                Site[2] = Convert.ToInt16(address.Split(new char[] { '.' })[2]);
-                Site[3] = Convert.ToInt16(address.Split(new char[] { '.' })[3]);
+                octets[0] = Convert.ToInt16(address.Split(new char[] { '.' })[0]);
+                octets[1] = Convert.ToInt16(address.Split(new char[] { '.' })[1]);
+                octets[2] = Convert.ToInt16(address.Split(new char[] { '.' })[2]);
+                octets[3] = Convert.ToInt16(address.Split(new char[] { '.' })[3]);
             }
             catch (Exception)
             {
             }
-            return Site;
+            return octets;
         }
 
         #region 判断输入的IP地址是否合法
@@ -435,28 +435,28 @@ namespace BrimeDex
         /// <returns></returns>
         public string NormalizeAddressInput(string input)
         {
-            string[] Site;
+            string[] slashParts;
             string outStr;
             // Returns "error" when a part fails validation and "false" when an exception escapes,
             // such as mask form with a single token, so callers must check for both.
             try
             {
-                int reval;
+                int prefix;
                 //判断为斜杠的情况
                 if (input.Contains("/"))
                 {
                     input = input.Trim();
-                    Site = input.Split(new char[] { '/' });
-                    if (IsValidIpAddress(Site[0]) == false)
+                    slashParts = input.Split(new char[] { '/' });
+                    if (IsValidIpAddress(slashParts[0]) == false)
                     {
                         return "error";
                     }
                     try
                     {
-                        reval = Convert.ToInt16(Site[1]);
+                        prefix = Convert.ToInt16(slashParts[1]);
                         // Accepts prefixes 0 through 32. The input is returned trimmed but
                         // otherwise as typed.
-                        if ((reval < 0) || (reval >= 33))
+                        if ((prefix < 0) || (prefix >= 33))
                         {
                             return "error";
                         }
@@ -470,19 +470,19 @@ namespace BrimeDex
 
                 //判断为空格的情况
                 input = new Regex("[\\s]+").Replace(input, " ");
-                string[] locatedStr = input.Split(new char[] { ' ' });
+                string[] spaceParts = input.Split(new char[] { ' ' });
 
-                if (this.IsValidIpAddress(locatedStr[0]) == false)
+                if (this.IsValidIpAddress(spaceParts[0]) == false)
                 {
                     return "error";
                 }
-                if (this.IsValidIpAddress(locatedStr[1]) == false)
+                if (this.IsValidIpAddress(spaceParts[1]) == false)
                 {
                     return "error";
                 }
-                string aLocated0 = this.AddressToBinaryString(locatedStr[1]);
-                string aLocated1 = this.CountOccurrences(aLocated0, "1").ToString();
-                outStr = locatedStr[0] + "/" + aLocated1;
+                string maskBits = this.AddressToBinaryString(spaceParts[1]);
+                string maskLength = this.CountOccurrences(maskBits, "1").ToString();
+                outStr = spaceParts[0] + "/" + maskLength;
             }
             catch (Exception)
             {
@@ -498,23 +498,23 @@ namespace BrimeDex
         /// <returns></returns>
         public string NormalizeMaskInput(string input)
         {
-            string[] Site;
+            string[] slashParts;
             string betweenString, outString;
             try
             {
-                int reval;
+                int prefix;
                 if (input.Contains("/"))
                 {
                     input = input.Trim();
-                    Site = input.Split(new char[] { '/' });
-                    if (IsValidIpAddress(Site[0]) == false)
+                    slashParts = input.Split(new char[] { '/' });
+                    if (IsValidIpAddress(slashParts[0]) == false)
                     {
                         return "error";
                     }
                     try
                     {
-                        reval = Convert.ToInt16(Site[1]);
-                        if ((reval < 0) || (reval >= 33))
+                        prefix = Convert.ToInt16(slashParts[1]);
+                        if ((prefix < 0) || (prefix >= 33))
                         {
                             return "error";
                         }
@@ -527,7 +527,7 @@ namespace BrimeDex
                     for (int i = 0; i < 33; i++)
                     {
                         // Index 8 is the character BinaryToDottedAddress skips.
-                        if (i < 8 ? i < reval : i <= reval)
+                        if (i < 8 ? i < prefix : i <= prefix)
                         {
                             betweenString = betweenString + "1";
                         }
@@ -536,16 +536,16 @@ namespace BrimeDex
                             betweenString = betweenString + "0";
                         }
                     }
-                    return Site[0] + " " + this.BinaryToDottedAddress(betweenString);
+                    return slashParts[0] + " " + this.BinaryToDottedAddress(betweenString);
                 }
                 input = new Regex("[\\s]+").Replace(input, " ");
-                string[] aLocated = input.Split(new char[] { ' ' });
+                string[] spaceParts = input.Split(new char[] { ' ' });
 
-                if (this.IsValidIpAddress(aLocated[0]) == false)
+                if (this.IsValidIpAddress(spaceParts[0]) == false)
                 {
                     return "error";
                 }
-                if (this.IsValidIpAddress(aLocated[1]) == false)
+                if (this.IsValidIpAddress(spaceParts[1]) == false)
                 {
                     return "error";
                 }
@@ -587,17 +587,17 @@ namespace BrimeDex
         /// <returns></returns>
         public bool IsValidCidr(string address)
         {
-            int[] dotSeperatorTxtBox = ParseAddressWithPrefix(address);
+            int[] octets = ParseAddressWithPrefix(address);
             for (int i = 0; i < 4; i++)
             {
                 // Each octet must be 0..255 and the prefix 1..32. A parse failure leaves the
                 // prefix 0, so unparsable input returns false.
-                if ((dotSeperatorTxtBox[i] < 0) || (dotSeperatorTxtBox[i] > 255))
+                if ((octets[i] < 0) || (octets[i] > 255))
                 {
                     return false;
                 }
             }
-            if ((dotSeperatorTxtBox[4] <= 0) || (dotSeperatorTxtBox[4] > 32))
+            if ((octets[4] <= 0) || (octets[4] > 32))
             {
                 return false;
             }
@@ -648,9 +648,9 @@ namespace BrimeDex
         /// <returns></returns>
         public int[] GetBroadcastBits(string address)
         {
-            int[] Site = this.ParseAddressWithPrefix(address);
+            int[] octets = this.ParseAddressWithPrefix(address);
             int[] bits = this.ParseAddressBits(address);
-            for (int i = Site[4]; i < 32; i++)
+            for (int i = octets[4]; i < 32; i++)
             {
                 bits[i] = 1;
             }
@@ -664,12 +664,12 @@ namespace BrimeDex
         /// <returns></returns>
         public int[] GetBroadcastOctets(string address)
         {
-            int[] IP = this.GetBroadcastBits(address);
-            int[] Dec = this.BitsToOctets(IP);
+            int[] bits = this.GetBroadcastBits(address);
+            int[] octets = this.BitsToOctets(bits);
             // Takes the prefix from the text after '/'. The address must contain a slash,
             // otherwise indexing [1] throws.
-            Dec[4] = Convert.ToInt32(address.Split(new char[] { '/' })[1]);
-            return Dec;
+            octets[4] = Convert.ToInt32(address.Split(new char[] { '/' })[1]);
+            return octets;
         }
 
         /// <summary>
@@ -679,30 +679,30 @@ namespace BrimeDex
         /// <returns></returns>
         public string[] GetUsableHostRange(string address)
         {
-            string[] BC = new string[2];
-            int[] afAdd = this.GetBroadcastOctets(address);
-            int[] NetAdd = this.GetNetworkOctets(address);
+            string[] usable = new string[2];
+            int[] broadcast = this.GetBroadcastOctets(address);
+            int[] network = this.GetNetworkOctets(address);
 
             // At /31 and /32 there is no network or broadcast address to leave out.
-            int edge = afAdd[4] < 31 ? 1 : 0;
+            int edge = broadcast[4] < 31 ? 1 : 0;
             string TMP = "";
             for (int i = 0; i < 3; i++)
             {
-                TMP = TMP + NetAdd[i] + ".";
+                TMP = TMP + network[i] + ".";
             }
-            TMP = TMP + (NetAdd[3] + edge) + " - ";
+            TMP = TMP + (network[3] + edge) + " - ";
             for (int i = 0; i < 3; i++)
             {
-                TMP = TMP + afAdd[i] + ".";
+                TMP = TMP + broadcast[i] + ".";
             }
-            TMP = TMP + (afAdd[3] - edge);
+            TMP = TMP + (broadcast[3] - edge);
 
-            BC[0] = TMP;
+            usable[0] = TMP;
             // Usable count is 2^(32 - prefix) - 2, for example 62 at /26, and 2^(32 - prefix) at
             // /31 and /32.
-            BC[1] = " (" + ((int)Math.Pow(2, 32 - afAdd[4]) - 2 * edge) + ")";
+            usable[1] = " (" + ((int)Math.Pow(2, 32 - broadcast[4]) - 2 * edge) + ")";
 
-            return BC;
+            return usable;
 
         }
 
@@ -714,19 +714,19 @@ namespace BrimeDex
         public string[] GetNetworkRange(string address)
         {
             string[] NetLimit = new string[1];
-            int[] afAdd = this.GetBroadcastOctets(address);
-            int[] NetAdd = this.GetNetworkOctets(address);
+            int[] broadcast = this.GetBroadcastOctets(address);
+            int[] network = this.GetNetworkOctets(address);
             string TMP = "";
             for (int i = 0; i < 3; i++)
             {
-                TMP = TMP + NetAdd[i] + ".";
+                TMP = TMP + network[i] + ".";
             }
-            TMP = TMP + NetAdd[3] + " - ";
+            TMP = TMP + network[3] + " - ";
             for (int i = 0; i < 3; i++)
             {
-                TMP = TMP + afAdd[i] + ".";
+                TMP = TMP + broadcast[i] + ".";
             }
-            TMP = TMP + afAdd[3];
+            TMP = TMP + broadcast[3];
             NetLimit[0] = TMP;
             return NetLimit;
         }
@@ -744,18 +744,18 @@ namespace BrimeDex
             // blockSize to 2^n and prefix to 32 - n, and returns 2^(new prefix - old prefix)
             // subnets. Example: /24 with 50 hosts gives n = 6, blockSize 64, prefix 26, and
             // returns 4. It returns -1 when no n fits.
-            int Cnt = 0;
-            for (int int0 = 2; int0 < 33; int0++)
+            int hosts = 0;
+            for (int hostBits = 2; hostBits < 33; hostBits++)
             {
-                Cnt = (int)Math.Pow(2, int0) - 2;
-                if (Cnt >= hostCount)
+                hosts = (int)Math.Pow(2, hostBits) - 2;
+                if (hosts >= hostCount)
                 {
-                    blockSize = Cnt + 2;
-                    int int1 = prefix;
-                    prefix = 32 - int0;
+                    blockSize = hosts + 2;
+                    int oldPrefix = prefix;
+                    prefix = 32 - hostBits;
                     // When the new prefix is shorter than the old one, the power is below 1 and
                     // the cast yields 0.
-                    return (int)Math.Pow(2, prefix - int1);
+                    return (int)Math.Pow(2, prefix - oldPrefix);
                 }
             }
             return -1;
@@ -769,24 +769,24 @@ namespace BrimeDex
         /// <returns></returns>
         public List<string> SplitIntoSubnets(string address, int hostCount)
         {
-            List<string> myList = new List<string>();
+            List<string> subnets = new List<string>();
             // The parsed address and prefix are kept in instance fields because NextSubnetAddress
             // advances them in place. Two calls interleaved on one instance overwrite each other's
             // position.
             subDec5 = this.ParseAddressWithPrefix(address);
-            int mytempCount = 0;
+            int blockSize = 0;
             this.mask = this.subDec5[4];
-            int subnetCount = this.CalculateSubnetSize(ref this.mask, ref mytempCount, hostCount);
+            int subnetCount = this.CalculateSubnetSize(ref this.mask, ref blockSize, hostCount);
             this.subDec5[4] = this.mask;
-            myList.Add(this.FormatAddressWithPrefix(this.subDec5));
+            subnets.Add(this.FormatAddressWithPrefix(this.subDec5));
             // Starts at 2 because the first subnet is already added. A count of 0 or -1 leaves
             // only that first entry.
             for (int i = 2; i <= subnetCount; i++)
             {
-                myList.Add(this.NextSubnetAddress(mytempCount));
+                subnets.Add(this.NextSubnetAddress(blockSize));
             }
 
-            return myList;
+            return subnets;
         }
 
         /// <summary>
