@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using BrimeDex;
 using System.IO;
 using System.Text.RegularExpressions;
 namespace BrimeDex
@@ -42,8 +41,8 @@ namespace BrimeDex
          private int ip2 = 0;
          private int ip3 = 0;
          private int ip4 = 0;
-         private string ss;
-         private string[] t = new string[5];
+         private string currentIp;
+         private string[] ipParts = new string[5];
 
         public MPingOption()
         {
@@ -158,7 +157,6 @@ namespace BrimeDex
                     {
                         line = line.Trim();
                         this.listAdd(line);
-                        line = "";
                     }
                 }
                 this.tbxAdd(_ipList);
@@ -190,7 +188,6 @@ namespace BrimeDex
         private void btnMpingRangeImport_Click(object sender, System.EventArgs e)
         {
             SubnetCalculator check = new SubnetCalculator();
-            List<string> range_IPs = new List<string>();
             if (tbxMpingIPStart.Text == "" ||
                 tbxMpingIPEnd.Text == "" ||
                 !check.IsValidIpAddress(tbxMpingIPStart.Text) ||
@@ -199,7 +196,7 @@ namespace BrimeDex
                 MessageBox.Show(this, "输入参数有误！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            range_IPs = GetIpRange(tbxMpingIPStart.Text, tbxMpingIPEnd.Text);
+            List<string> range_IPs = GetIpRange(tbxMpingIPStart.Text, tbxMpingIPEnd.Text);
             foreach (string tmp in range_IPs)
             {
                 this.listAdd(tmp);
@@ -226,17 +223,17 @@ namespace BrimeDex
                 }
                 else
                 {
-                    ss = startIp;
-                    addslist.Add(ss);
+                    currentIp = startIp;
+                    addslist.Add(currentIp);
                     while (true)
                     {
-                        if (ss.Equals(endIp))
+                        if (currentIp.Equals(endIp))
                             break;
                         // ParseIp must run before NextIp, because NextIp works only on the fields.
-                        ParseIp(ss);
+                        ParseIp(currentIp);
                         NextIp();
-                        ss = ip1.ToString() + "." + ip2.ToString() + "." + ip3.ToString() + "." + ip4.ToString();
-                        addslist.Add(ss);
+                        currentIp = ip1.ToString() + "." + ip2.ToString() + "." + ip3.ToString() + "." + ip4.ToString();
+                        addslist.Add(currentIp);
                     }
                 }
             }
@@ -292,13 +289,13 @@ namespace BrimeDex
         /// Splits a dotted address into the ip1–ip4 fields. A part that is missing or not a number
         /// throws, and GetIpRange catches it.
         /// </summary>
-        public void ParseIp(string ss)
+        public void ParseIp(string ip)
         {
-            t = ss.Split('.');
-            ip1 = Convert.ToInt16(t[0].ToString().Trim());
-            ip2 = Convert.ToInt16(t[1].ToString().Trim());
-            ip3 = Convert.ToInt16(t[2].ToString().Trim());
-            ip4 = Convert.ToInt16(t[3].ToString().Trim());
+            ipParts = ip.Split('.');
+            ip1 = Convert.ToInt16(ipParts[0].Trim());
+            ip2 = Convert.ToInt16(ipParts[1].Trim());
+            ip3 = Convert.ToInt16(ipParts[2].Trim());
+            ip4 = Convert.ToInt16(ipParts[3].Trim());
         }
 
         /// <summary>
